@@ -6,8 +6,8 @@ using System.Net.Mail;
 
 public class EmailrecibomembroEmailProvider {
 
-	public PROJETO.DataProviders.norlario_membrosDataProvider AUX_membrosProvider;
-	public PROJETO.DataProviders.norlario_igrejaDataProvider AUX_igrejaProvider;
+	public PROJETO.DataProviders.bririvik_castelo_membrosDataProvider AUX_membrosProvider;
+	public PROJETO.DataProviders.bririvik_castelo_igrejaDataProvider AUX_igrejaProvider;
 	private System.Collections.Generic.List<System.Net.Mail.Attachment> fq;
 	private System.Collections.Generic.List<string> fr;
     public string ParamTipoContribuicao = "";
@@ -26,12 +26,12 @@ public class EmailrecibomembroEmailProvider {
         this.ParamValor = ParamValor;
         this.ParamForma = ParamForma;
         this.ParamAtualizacao = ParamAtualizacao;
-		AUX_membrosProvider = new PROJETO.DataProviders.norlario_membrosDataProvider(null, "membros", "norlario", "PK_membros", "AUX_membros");
+		AUX_membrosProvider = new PROJETO.DataProviders.bririvik_castelo_membrosDataProvider(null, "membros", "norlario", "PK_membros", "AUX_membros");
         SetParametersValues(AUX_membrosProvider);
-		AUX_membrosProvider.SelectItem((int) 1, PROJETO.DataProviders.FormPositioningEnum.First, false, new PROJETO.DataProviders.norlario_membrosItem("norlario"));
-		AUX_igrejaProvider = new PROJETO.DataProviders.norlario_igrejaDataProvider(null, "igreja", "norlario", "", "AUX_igreja");
+		AUX_membrosProvider.SelectItem((int) 1, PROJETO.DataProviders.FormPositioningEnum.First, false, new PROJETO.DataProviders.bririvik_castelo_membrosItem("norlario"));
+		AUX_igrejaProvider = new PROJETO.DataProviders.bririvik_castelo_igrejaDataProvider(null, "igreja", "norlario", "", "AUX_igreja");
         SetParametersValues(AUX_igrejaProvider);
-		AUX_igrejaProvider.SelectItem((int) 1, PROJETO.DataProviders.FormPositioningEnum.First, false, new PROJETO.DataProviders.norlario_igrejaItem("norlario"));
+		AUX_igrejaProvider.SelectItem((int) 1, PROJETO.DataProviders.FormPositioningEnum.First, false, new PROJETO.DataProviders.bririvik_castelo_igrejaItem("norlario"));
 	}
 
 	public void SetParametersValues(PROJETO.DataProviders.GeneralDataProvider Provider){

@@ -67,14 +67,14 @@ namespace PROJETO.DataProviders
 			this.MainProvider.DataProvider.PageProvider = this;
 		}
 
-		public norlario_TB_LOGIN_USERItem GetDataProviderItem()
+		public galvorix_TB_LOGIN_USERItem GetDataProviderItem()
 		{
-			return this.GetDataProviderItem(this.MainProvider.DataProvider) as norlario_TB_LOGIN_USERItem;
+			return this.GetDataProviderItem(this.MainProvider.DataProvider) as galvorix_TB_LOGIN_USERItem;
 		}
 
 		public override GeneralDataProviderItem GetDataProviderItem(GeneralDataProvider Provider){
 			if (Provider.Name == "CadatrarUsuarioFinaneiroPage_Grid1"){
-				return new norlario_TB_LOGIN_USERItem(this.DatabaseName);
+				return new galvorix_TB_LOGIN_USERItem(this.DatabaseName);
 			}
 			return null;
 		}

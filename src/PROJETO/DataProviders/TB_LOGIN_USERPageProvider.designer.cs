@@ -40,7 +40,7 @@ namespace PROJETO.DataProviders
 
 		public override GeneralDataProviderItem GetDataProviderItem(GeneralDataProvider Provider){
 			if (Provider == MainProvider.DataProvider){
-				return new norlario_TB_LOGIN_USERItem(MainProvider.DatabaseName);
+				return new galvorix_TB_LOGIN_USERItem(MainProvider.DatabaseName);
 			}
 			return Provider.Item;
 		}

@@ -51,3 +51,20 @@ namespace PROJETO.DataProviders
 
 
 }
+
+namespace PROJETO.DataProviders
+{
+    using System.Collections.Generic;
+    using COMPONENTS.Data;
+
+    /// <summary>
+    /// A row of the VV_SUPERVISAO view: the login, name and group of a galvorix user.
+    /// </summary>
+    public class galvorix_VV_SUPERVISAOItem : GeneralDataProviderItem
+    {
+        public static Dictionary<string, FieldBase> CreateItemFields(bool AllFields, params string[] FieldNames)
+        {
+            return SelectFields(galvorix_TB_LOGIN_USERItem.CreateItemFields(false, "LOGIN_USER_LOGIN", "LOGIN_USER_NAME", "LOGIN_GROUP_NAME"), AllFields, FieldNames);
+        }
+    }
+}

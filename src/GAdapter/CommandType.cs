@@ -1,0 +1,7 @@
+namespace GAdapter
+{
+    /// <summary>
+    /// Kind of programmability object a command refreshes.
+    /// </summary>
+    public enum CommandType { View, Function, StoredProcedure }
+}
