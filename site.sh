@@ -13,7 +13,7 @@ setup() {
 		DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-complete ca-certificates-mono mono-fastcgi-server4 nginx-light sqlite3 openssl python3-aiosmtpd >/dev/null
 	fi
 	grep -q ' smtp.gmail.com$' /etc/hosts || echo '127.0.0.1 smtp.gmail.com' >> /etc/hosts
-	mkdir -p .run/tmp "$MAILDIR"
+	mkdir -p .run/tmp
 	if [ ! -f .run/smtp.pem ]; then
 		openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj /CN=smtp.gmail.com -addext subjectAltName=DNS:smtp.gmail.com \
 			-keyout .run/smtp.key -out .run/smtp.pem 2>/dev/null
