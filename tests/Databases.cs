@@ -6,6 +6,8 @@ using System.Runtime.CompilerServices;
 using System.Web;
 using Mono.Data.Sqlite;
 
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace PROJETO.Tests
 {
 	/// <summary>
@@ -27,6 +29,7 @@ namespace PROJETO.Tests
 
 		protected Databases()
 		{
+			HttpContext.Current = null;
 			string Folder = Path.Combine(Path.GetTempPath(), "projeto-tests", Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(Folder);
 			AppDomain.CurrentDomain.SetData("DataDirectory", Folder + Path.DirectorySeparatorChar);
