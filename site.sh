@@ -14,16 +14,15 @@ setup() {
 	fi
 	grep -q ' smtp.gmail.com$' /etc/hosts || echo '127.0.0.1 smtp.gmail.com' >> /etc/hosts
 	mkdir -p .run/tmp
-	if [ ! -f .run/smtp.pem ]; then
-		openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj /CN=smtp.gmail.com -addext subjectAltName=DNS:smtp.gmail.com \
-			-keyout .run/smtp.key -out .run/smtp.pem 2>/dev/null
-		# Mono keeps the first certificate it trusts under a name: an earlier one goes first.
-		rm -f ~/.config/.mono/new-certs/Trust/"$(openssl x509 -in .run/smtp.pem -noout -subject_hash)".*
-		for cer in ~/.config/.mono/certs/Trust/*.cer; do
-			openssl x509 -inform der -in "$cer" -noout -subject 2>/dev/null | grep -q smtp.gmail.com && rm "$cer"
-		done
-		cert-sync --quiet --user .run/smtp.pem
-	fi
+	# The stand-in's certificate, made anew, replaces any earlier one in Mono's trust: Mono keeps the
+	# first certificate it trusts under a name.
+	openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj /CN=smtp.gmail.com -addext subjectAltName=DNS:smtp.gmail.com \
+		-keyout .run/smtp.key -out .run/smtp.pem 2>/dev/null
+	rm -f ~/.config/.mono/new-certs/Trust/"$(openssl x509 -in .run/smtp.pem -noout -subject_hash)".*
+	for cer in ~/.config/.mono/certs/Trust/*.cer; do
+		openssl x509 -inform der -in "$cer" -noout -subject 2>/dev/null | grep -q smtp.gmail.com && rm "$cer"
+	done
+	cert-sync --quiet --user .run/smtp.pem
 	dotnet build tests/tests.csproj -nologo -v q
 }
 
