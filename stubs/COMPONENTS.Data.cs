@@ -11,7 +11,7 @@ namespace COMPONENTS.Data
 {
 	public enum FieldType { CharField, MemoField, IntegerField, LongField, DecimalField, DateField }
 
-	public enum FormStateEnum { Navigation, Insert, Edit }
+	public enum FormStateEnum { Insert, Edit }
 
 	public enum EntryCommand { Insert, Update, Delete, List }
 
