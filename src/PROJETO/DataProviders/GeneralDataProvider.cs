@@ -180,15 +180,15 @@ namespace PROJETO.DataProviders
 		public DataTable SelectItems()
 		{
 			Dictionary<string, object> Values = new Dictionary<string, object>();
-			List<string> Conditions = new List<string>();
+			Dictionary<string, FieldBase> SetParameters = new Dictionary<string, FieldBase>();
 			foreach (DataParameter Parameter in Parameters.Values)
 			{
 				if (Parameter.Parameter.Value == null) continue;
 				Values[Parameter.Parameter.Name] = Parameter.Parameter.Value;
-				Conditions.Add("\"" + Parameter.Parameter.Name + "\" = @" + Parameter.Parameter.Name);
+				SetParameters[Parameter.Parameter.Name] = Parameter.Parameter;
 			}
 			string Sql = "SELECT " + (Distinct ? "DISTINCT " : "") + "\"" + string.Join("\", \"", new List<string>(CreateItemFields().Keys).ToArray()) + "\" FROM \"" + TableName + "\"";
-			if (Conditions.Count > 0) Sql += " WHERE " + string.Join(" AND ", Conditions.ToArray());
+			if (SetParameters.Count > 0) Sql += " WHERE " + GetFilterExpression(SetParameters);
 			if (!string.IsNullOrEmpty(OrderBy)) Sql += " ORDER BY " + OrderBy;
 			return Dao.Query(Sql, Values);
 		}
