@@ -35,6 +35,7 @@ namespace PROJETO.Tests
 		{
 			Assert.Equal(new[] { "TOTAL", "LANC_TIPO" }, galvorix_CONS_TIPOItem.CreateItemFields(false, "TOTAL", "LANC_TIPO").Keys);
 			Assert.Throws<KeyNotFoundException>(() => galvorix_CONS_TIPOItem.CreateItemFields(false, "VALOR"));
+			Assert.Equal("", new galvorix_CONS_TIPODataProvider(new Consultas(), "CONS_TIPO", "galvorix", "", "CONS_TIPO").ProviderFilterExpression());
 		}
 	}
 }

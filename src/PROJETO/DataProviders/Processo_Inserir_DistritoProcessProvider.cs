@@ -151,7 +151,7 @@ namespace PROJETO.DataProviders
 				// ("TOTAL","LANC_TIPO") yields TOTAL first.
 				Dictionary<string, FieldBase> sourceFields = fields;
 				fields = new Dictionary<string, FieldBase>();
-				foreach (string fieldName in FieldNames)
+				foreach (string fieldName in FieldNames ?? new string[0])
 					fields.Add(fieldName, sourceFields[fieldName]);
 			}
 			return fields;
