@@ -165,7 +165,7 @@ public Boolean Send()
 // Only an IOException yields false. SMTP and address-format errors reach the caller.
 try
 {
-    MailMessage mail = new MailMessage();
+    using MailMessage mail = new MailMessage();
     // A non-empty Destinatarios list overrides the member's own address.
     if (Destinatarios.Count == 0)
     {
@@ -197,7 +197,7 @@ try
     {
         mail.Attachments.Add(at);
     }
-    SmtpClient smtp = new SmtpClient(Smtp,Porta);
+    using SmtpClient smtp = new SmtpClient(Smtp,Porta);
     smtp.UseDefaultCredentials = false;
     smtp.Credentials = new System.Net.NetworkCredential(
         Usuario, Senha);
@@ -205,7 +205,6 @@ try
     smtp.Send(mail);
     // Disposing the message also disposes the added attachments, so they cannot be sent again.
     mail.Dispose();
-    smtp=null;
     return true;
 }
 catch (IOException)

@@ -129,7 +129,7 @@ public class EmailrecibomembroEmailProvider {
 
 	public bool Send(){
 		try{
-			MailMessage mensagem = new MailMessage();
+			using MailMessage mensagem = new MailMessage();
 
 			if (Destinatarios.Count == 0){
 				string[] enderecos = DestinatarioEmail.Split(',');
@@ -152,13 +152,12 @@ public class EmailrecibomembroEmailProvider {
 			foreach (Attachment attachment in Attachments){
 				mensagem.Attachments.Add(attachment);
 			}
-			SmtpClient servidor = new SmtpClient(Smtp, Porta);
+			using SmtpClient servidor = new SmtpClient(Smtp, Porta);
 			servidor.UseDefaultCredentials = false;
 			servidor.Credentials = new NetworkCredential(Usuario, Senha);
 			servidor.EnableSsl = SSL;
 			servidor.Send(mensagem);
 			mensagem.Dispose();
-			servidor = null;
 			return true;
 		}
 		catch (System.IO.IOException){
