@@ -26,12 +26,7 @@ namespace PROJETO.Tests
 			Assert.Equal("", Save(Page, "ana", "Ana Maria", "auditora"));
 			Assert.Equal("Ana Maria", Execute("norlario", "SELECT LOGIN_USER_NAME FROM TB_LOGIN_USER WHERE LOGIN_USER_LOGIN = 'ana'"));
 			Assert.Equal("KSFn==", Execute("norlario", "SELECT LOGIN_USER_PASSWORD FROM TB_LOGIN_USER WHERE LOGIN_USER_LOGIN = 'ana'"));
-			Assert.Equal(1, page1Rows(Page));
-		}
-
-		private static int page1Rows(CadatrarUsuarioFinaneiro Page)
-		{
-			return Page.PageProvider.CadatrarUsuarioFinaneiroPage_Grid1Provider.SelectItems().Rows.Count;
+			Assert.Equal(1, Page.PageProvider.CadatrarUsuarioFinaneiroPage_Grid1Provider.SelectItems().Rows.Count);
 		}
 
 		[Fact]
