@@ -8,8 +8,8 @@ public class EmailrecibomembroEmailProvider {
 
 	public PROJETO.DataProviders.bririvik_castelo_membrosDataProvider AUX_membrosProvider;
 	public PROJETO.DataProviders.bririvik_castelo_igrejaDataProvider AUX_igrejaProvider;
-	private System.Collections.Generic.List<System.Net.Mail.Attachment> fq;
-	private System.Collections.Generic.List<string> fr;
+	private System.Collections.Generic.List<System.Net.Mail.Attachment> attachments;
+	private System.Collections.Generic.List<string> destinatarios;
     public string ParamTipoContribuicao = "";
     public string ParamDataContribuicao = "";
     public double ParamRolMembro = 0;
@@ -117,14 +117,14 @@ public class EmailrecibomembroEmailProvider {
 
 	public System.Collections.Generic.List<System.Net.Mail.Attachment> Attachments
 	{
-		get { return fq; }
-		set { fq = value; }
+		get { return attachments; }
+		set { attachments = value; }
 	}
 
 	public System.Collections.Generic.List<string> Destinatarios
 	{
-		get { return fr; }
-		set { fr = value; }
+		get { return destinatarios; }
+		set { destinatarios = value; }
 	}
 
 	public bool Send(){
