@@ -41,20 +41,20 @@ namespace PROJETO.DataProviders
 			return (GeneralDataProviderItem)null;
 		}
 
-		private COMPONENTS.Data.DataAccessObject _Daoidpb_castelo;
+		private COMPONENTS.Data.DataAccessObject _Daobririvik_castelo;
 
-		public COMPONENTS.Data.DataAccessObject Daoidpb_castelo
+		public COMPONENTS.Data.DataAccessObject Daobririvik_castelo
 		{
 			get
 			{
 				// The DAO is resolved on first use. The setter lets a caller supply one instead.
-				if (_Daoidpb_castelo == null)
-					_Daoidpb_castelo = this.Utility.GetDAO("bririvik_castelo");
-				return _Daoidpb_castelo;
+				if (_Daobririvik_castelo == null)
+					_Daobririvik_castelo = this.Utility.GetDAO("bririvik_castelo");
+				return _Daobririvik_castelo;
 			}
 			set
 			{
-				_Daoidpb_castelo = value;
+				_Daobririvik_castelo = value;
 			}
 		}
 
@@ -66,10 +66,10 @@ namespace PROJETO.DataProviders
 			try
 			{
 				Dictionary<string, COMPONENTS.Data.DataAccessObject> dbs = new Dictionary<string, COMPONENTS.Data.DataAccessObject>();
-				Daoidpb_castelo.OpenConnection();
-				Daoidpb_castelo.BeginTrans();
+				Daobririvik_castelo.OpenConnection();
+				Daobririvik_castelo.BeginTrans();
 				TransStarted = true;
-				dbs.Add("bririvik_castelo", Daoidpb_castelo);
+				dbs.Add("bririvik_castelo", Daobririvik_castelo);
 				// Session "AllDaos" exposes the open DAOs to code running during the inner
 				// process. It is removed on both the commit and the failure path, so it never
 				// outlives this call.
@@ -77,7 +77,7 @@ namespace PROJETO.DataProviders
 				// The inner process receives the DAOs keyed by database name, so its work joins
 				// this transaction.
 				PrvInserirDistritoPreDefProvider.ExecutePreDefinedProcess(null, this.AliasVariables, dbs);
-				Daoidpb_castelo.CommitTrans();
+				Daobririvik_castelo.CommitTrans();
 				System.Web.HttpContext.Current.Session.Remove("AllDaos");
 				return;
 			}
@@ -86,7 +86,7 @@ namespace PROJETO.DataProviders
 				System.Web.HttpContext.Current.Session.Remove("AllDaos");
 				if (TransStarted)
 				{
-					 Daoidpb_castelo.RollBack();
+					 Daobririvik_castelo.RollBack();
 				}
 				throw e;
 			}
