@@ -16,7 +16,6 @@ using Telerik.ReportViewer.Html5.WebForms;
 using PROJETO.DataProviders;
 using System.Web.Hosting;
 using System.Runtime.Serialization.Formatters.Soap;
-using System.Data.OleDb;
 using System.Data.Odbc;
 using System.Data.SqlClient;
 using FirebirdSql.Data.FirebirdClient;
@@ -24,7 +23,6 @@ using System.Linq;
 using Newtonsoft.Json;
 using System.Media;
 using System.Drawing.Imaging;
-using System.Net.Mail;
 using System.IO;
 using System.Web.UI.WebControls;
 
@@ -70,7 +68,7 @@ public void SetParametersValues(PROJETO.DataProviders.GeneralDataProvider Provid
 {
 // Only the member provider on its PK_membros index gets a parameter. Any other provider is left as
 // it is.
-if ((object)Provider == (object)AUX_membrosProvider && Provider.IndexName=="PK_membros" ) 
+if (Provider == AUX_membrosProvider && Provider.IndexName=="PK_membros" ) 
 {
 Provider.Parameters["RolMembro"].Parameter.SetValue(ParamRolMembro);
 }
@@ -94,7 +92,7 @@ return AUX_membrosProvider.Item["Nome"].GetValue().ToString();
 public System.String RemetenteEmail {
 get
 {
-return "suporte@contribuicoes.example".ToString();
+return "suporte@contribuicoes.example";
 }
 }
 public System.String RemetenteNome {
@@ -106,13 +104,13 @@ return AUX_igrejaProvider.Item["nome"].GetValue().ToString();
 public System.String Usuario {
 get
 {
-return "suporte@contribuicoes.example".ToString();
+return "suporte@contribuicoes.example";
 }
 }
 public System.String Senha {
 get
 {
-return "SMTP_PASSWORD_PLACEHOLDER".ToString();
+return "SMTP_PASSWORD_PLACEHOLDER";
 }
 }
 public System.String Assunto {
@@ -130,7 +128,7 @@ string Msg=System.IO.File.ReadAllText(AppDomain.CurrentDomain.BaseDirectory.Trim
 
 Msg=Msg.Replace("¥","");
 
-Msg=Msg.Replace("ÞDestinatarioNomeÞ",DestinatarioNome.ToString());
+Msg=Msg.Replace("ÞDestinatarioNomeÞ",DestinatarioNome);
 Msg=Msg.Replace("µP320Pµ",ParamTipoContribuicao.ToString());
 Msg=Msg.Replace("µP321Pµ",ParamDataContribuicao.ToString());
 Msg=Msg.Replace("µP323Pµ",ParamValor.ToString());
@@ -143,19 +141,19 @@ return Msg;
 public System.String Smtp {
 get
 {
-return "smtp.gmail.com".ToString();
+return "smtp.gmail.com";
 }
 }
 public System.Int32 Porta {
 get
 {
-return Convert.ToInt32("587");
+return 587;
 }
 }
 public System.Boolean SSL {
 get
 {
-return Convert.ToBoolean("true");
+return true;
 }
 }
 public List<Attachment> Attachments {get; set;}

@@ -28,10 +28,10 @@ public class EmailrecibomembroEmailProvider {
         this.ParamAtualizacao = ParamAtualizacao;
 		AUX_membrosProvider = new PROJETO.DataProviders.bririvik_castelo_membrosDataProvider(null, "membros", "norlario", "PK_membros", "AUX_membros");
         SetParametersValues(AUX_membrosProvider);
-		AUX_membrosProvider.SelectItem((int) 1, PROJETO.DataProviders.FormPositioningEnum.First, false, new PROJETO.DataProviders.bririvik_castelo_membrosItem("norlario"));
+		AUX_membrosProvider.SelectItem(1, PROJETO.DataProviders.FormPositioningEnum.First, false, new PROJETO.DataProviders.bririvik_castelo_membrosItem("norlario"));
 		AUX_igrejaProvider = new PROJETO.DataProviders.bririvik_castelo_igrejaDataProvider(null, "igreja", "norlario", "", "AUX_igreja");
         SetParametersValues(AUX_igrejaProvider);
-		AUX_igrejaProvider.SelectItem((int) 1, PROJETO.DataProviders.FormPositioningEnum.First, false, new PROJETO.DataProviders.bririvik_castelo_igrejaItem("norlario"));
+		AUX_igrejaProvider.SelectItem(1, PROJETO.DataProviders.FormPositioningEnum.First, false, new PROJETO.DataProviders.bririvik_castelo_igrejaItem("norlario"));
 	}
 
 	public void SetParametersValues(PROJETO.DataProviders.GeneralDataProvider Provider){
@@ -54,7 +54,7 @@ public class EmailrecibomembroEmailProvider {
 
 	public string RemetenteEmail{
 		get{
-		    return "suporte@mail.example".ToString();
+		    return "suporte@mail.example";
 		}
 	}
 
@@ -66,13 +66,13 @@ public class EmailrecibomembroEmailProvider {
 
 	public string Usuario{
 		get{
-		    return "suporte@mail.example".ToString();
+		    return "suporte@mail.example";
 		}
 	}
 
 	public string Senha{
 		get{
-		    return "SMTP_PASSWORD_PLACEHOLDER".ToString();
+		    return "SMTP_PASSWORD_PLACEHOLDER";
 		}
 	}
 
@@ -86,7 +86,7 @@ public class EmailrecibomembroEmailProvider {
         get{
             string strRetorno = System.IO.File.ReadAllText(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\') + "\\Finaneiro\\Email\\EmailrecibomembroEmailBody.gwmail");
             strRetorno = strRetorno.Replace("¥", "");
-            strRetorno = strRetorno.Replace("ÞDestinatarioNomeÞ", DestinatarioNome.ToString());
+            strRetorno = strRetorno.Replace("ÞDestinatarioNomeÞ", DestinatarioNome);
             strRetorno = strRetorno.Replace("µP456Pµ", ParamTipoContribuicao.ToString());
             strRetorno = strRetorno.Replace("µP457Pµ", ParamDataContribuicao.ToString());
             strRetorno = strRetorno.Replace("µP459Pµ", ParamValor.ToString());
@@ -99,19 +99,19 @@ public class EmailrecibomembroEmailProvider {
 
 	public string Smtp{
 		get{
-		    return "smtp.gmail.com".ToString();
+		    return "smtp.gmail.com";
 		}
 	}
 
 	public int Porta{
 		get{
-		    return System.Convert.ToInt32("587");
+		    return 587;
 		}
 	}
 
 	public bool SSL{
 		get{
-		    return System.Convert.ToBoolean("true");
+		    return true;
 		}
 	}
 
