@@ -38,7 +38,7 @@ namespace PROJETO.DataProviders
 
 		public override GeneralDataProviderItem GetDataProviderItem(GeneralDataProvider Provider)
 		{
-			return (GeneralDataProviderItem)null;
+			return null;
 		}
 
 		private COMPONENTS.Data.DataAccessObject _Daobririvik_castelo;
@@ -313,19 +313,19 @@ namespace PROJETO.DataProviders
 
 		private void ListaTransf_CCProvider_CreatingUniqueParameters(object sender)
 		{
-			(ListaTransf_CCProvider.DataProvider).CreateUniqueParameter();
+			ListaTransf_CCProvider.DataProvider.CreateUniqueParameter();
 		}
 
 		public override GeneralDataProviderItem GetDataProviderItem(GeneralDataProvider Provider)
 		{
 			// This compares references. The main provider gets a fresh TB_TRANSFERENCIA item,
 			// while any other provider keeps its current item.
-			if (Provider == (GeneralDataProvider)this.MainProvider.DataProvider)
+			if (Provider == this.MainProvider.DataProvider)
 			{
-				return (GeneralDataProviderItem)new bririvik_castelo_TB_TRANSFERENCIAItem(this.MainProvider.DatabaseName);
+				return new bririvik_castelo_TB_TRANSFERENCIAItem(this.MainProvider.DatabaseName);
 			}
 			else
-				return (GeneralDataProviderItem)Provider.Item;
+				return Provider.Item;
 		}
 
 		public override string GetItemText(GeneralDataProvider Provider, GeneralDataProviderItem Item)
