@@ -141,15 +141,11 @@ namespace PROJETO.DataProviders
 			this.CreateProcess(ProcessName, AllProcess, -1);
 		}
 		public void CreateProcess(string ProcessName, bool AllProcess, int Pos){
-			string formid = "";
-			object v;
-			object dc;
 			this.Process = new Dictionary<string, Process>();
 			this.Process.Clear();
 			this.InitializeAlias(this.MainProvider.DataProvider.Item);
 			#region Process
 			
-			GeneralDataProviderItem p;
 			#endregion
 		}
 
@@ -157,11 +153,8 @@ namespace PROJETO.DataProviders
 			this.CreateReverseProcess("", true, Pos, SituationProcess);
 		}
 		public void CreateReverseProcess(string ProcessName, bool AllProcess, int Pos, string SituationProcess){
-			string formid;
-			object v, dc;
 			this.ReverseProcess = new Dictionary<string, Process>();
 			this.ReverseProcess.Clear();
-			Dictionary<string, bool> Processados = new Dictionary<string, bool>();
 		}
 
 		public override void CreateEntries(EntryCommand EntryCommand){
@@ -179,7 +172,6 @@ namespace PROJETO.DataProviders
 
 		public override void CreateEntriesItems(Entry Entry, int vgNparc){
 			Entry.EntryItems.Clear();
-			object v;
 			#region CreateEntriesItems
 			#endregion
 			#region ProviderEntryItems

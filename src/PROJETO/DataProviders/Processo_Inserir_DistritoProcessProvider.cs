@@ -381,28 +381,14 @@ namespace PROJETO.DataProviders
 
 		public void CreateProcess(string ProcessName, bool AllProcess, int Pos)
 		{
-			string ErrorMsg = "";
-			object TransfID = "";
-			object ClasseID = "";
-
 			this.Process = new Dictionary<string, Process>();
 			this.Process.Clear();
-
- 
-			GeneralDataProviderItem Item;
-
 		}
 
 		public override void CreateReverseProcess(int Pos, string SituationProcess)
 		{
-			string ErrorMsg = "";
-			object TransfID = "";
-			object ClasseID = "";
-
 			this.ReverseProcess = new Dictionary<string, Process>();
 			this.ReverseProcess.Clear();
-
-			Dictionary<string, bool> Ids = new Dictionary<string, bool>();
 		}
 
 		public override void CreateEntries(EntryCommand EntryCommand)
@@ -422,10 +408,6 @@ namespace PROJETO.DataProviders
 		public override void CreateEntriesItems(Entry Entry, int vgNparc)
 		{
 			Entry.EntryItems.Clear();
-
-			string TransfID = "";
-			string TransfClasseID = Entry.Title;
-
 		}
 
 		/// <summary>

@@ -98,22 +98,16 @@ namespace PROJETO.DataProviders
 		}
 
 		public void CreateProcess(string ProcessName, bool AllProcess, int Pos)	{
-			string formid = "";
-			object v = "";
-			object dc = "";
 			Process = new Dictionary<string, Process>();
 			Process.Clear();
 			#region Process
 			
-			GeneralDataProviderItem p;
 			#endregion
 		}
 
 		public override void CreateReverseProcess(int Pos, string SituationProcess){
-			string formid, v, dc;
 			ReverseProcess = new Dictionary<string, Process>();
 			ReverseProcess.Clear();
-			Dictionary<string, bool> Processados = new Dictionary<string, bool>();
 			#region ReverseProcess
 			#endregion
 		}
@@ -136,7 +130,6 @@ namespace PROJETO.DataProviders
 
 		public override void CreateEntriesItems(Entry Entry, int vgNparc){
 			Entry.EntryItems.Clear();
-			object v;
 			#region CreateEntriesItems
 			#endregion
 			#region ProviderEntryItems
