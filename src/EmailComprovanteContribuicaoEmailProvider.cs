@@ -163,6 +163,7 @@ public Boolean Send()
 // Only an IOException yields false. SMTP and address-format errors reach the caller.
 try
 {
+    // Disposing the message also disposes the added attachments, so they cannot be sent again.
     using MailMessage mail = new MailMessage();
     // A non-empty Destinatarios list overrides the member's own address.
     if (Destinatarios.Count == 0)
@@ -201,8 +202,6 @@ try
         Usuario, Senha);
     smtp.EnableSsl = SSL;
     smtp.Send(mail);
-    // Disposing the message also disposes the added attachments, so they cannot be sent again.
-    mail.Dispose();
     return true;
 }
 catch (IOException)

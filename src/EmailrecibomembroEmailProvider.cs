@@ -157,7 +157,6 @@ public class EmailrecibomembroEmailProvider {
 			servidor.Credentials = new NetworkCredential(Usuario, Senha);
 			servidor.EnableSsl = SSL;
 			servidor.Send(mensagem);
-			mensagem.Dispose();
 			return true;
 		}
 		catch (System.IO.IOException){
