@@ -8,9 +8,10 @@ export MONO_IOMAP=all MAILDIR="$PWD/.run/Maildir"
 XUNIT=~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe
 
 setup() {
-	if ! command -v mono fastcgi-mono-server4 nginx sqlite3 openssl >/dev/null || ! /usr/bin/python3 -c 'import aiosmtpd' 2>/dev/null; then
+	local packages="mono-complete ca-certificates-mono mono-fastcgi-server4 nginx-light sqlite3 openssl python3-aiosmtpd"
+	if ! dpkg -s $packages >/dev/null 2>&1; then
 		apt-get update -qq
-		DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-complete ca-certificates-mono mono-fastcgi-server4 nginx-light sqlite3 openssl python3-aiosmtpd >/dev/null
+		DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $packages >/dev/null
 	fi
 	grep -q ' smtp.gmail.com$' /etc/hosts || echo '127.0.0.1 smtp.gmail.com' >> /etc/hosts
 	mkdir -p .run/tmp
